@@ -14,6 +14,7 @@ public class CameraOrbit : MonoBehaviour
         float dir = 1;
         if (!left)
             dir *= -1;
+        transform.RotateAround(target.position, Vector3.up, dir * horizentalMove);
     }
 
     public void MoveVertical(bool up)

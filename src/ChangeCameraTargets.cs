@@ -18,5 +18,8 @@ public class ChangeCameraTargets : MonoBehaviour {
 
 	
 	private void GetNewTarget(){
+		kmain k = GameObject.Find("Game").GetComponent<kmain>();
+		if (k.selectedobj && k.objectname != string.Empty && GameObject.Find(k.objectname))
+			target = GameObject.Find(k.objectname).transform;
 	}
 }

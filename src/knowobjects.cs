@@ -179,6 +179,7 @@ public class knowobjects : MonoBehaviour
 
     public void onclick_touch()
     {
+        backclick();
     }
 
 

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 public class shareiosclick : MonoBehaviour {
-	GameObject g1;
-	GameObject g2;
-	GameObject g3;
+	public GameObject g1;
+	public GameObject g2;
+	public GameObject g3;
 	// Use this for initialization
 	void Start () {
 	
