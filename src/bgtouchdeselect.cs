@@ -59,14 +59,13 @@ public class bgtouchdeselect : MonoBehaviour {
 						GameObject.Find (name).GetComponent<Renderer>().material = GameObject.Find(name).GetComponent<knowobjects>().materials[0];
 						GameObject.Find ("Game").GetComponent<kmain> ().objectname = string.Empty;
 						GameObject.Find ("Game").GetComponent<kmain> ().selectedobj = false;
-						// knmaterial 1 applies materials[1] to this object's own renderer, not the
-						// deselected part.
+						// knmaterial 1 puts the deselected part back on its faded materials[1].
 						if (GameObject.Find (name).GetComponent<knowobjects> ().knmaterial == 1) {
 							
-							Color o = this.gameObject.GetComponent<Renderer> ().material.color;
-							Renderer r = this.gameObject.GetComponent<Renderer> ();
+							Color o = GameObject.Find (name).GetComponent<Renderer> ().material.color;
+							Renderer r = GameObject.Find (name).GetComponent<Renderer> ();
 							r.enabled = true;
-							r.sharedMaterial = this.gameObject.GetComponent<knowobjects> ().materials[1];
+							r.sharedMaterial = GameObject.Find (name).GetComponent<knowobjects> ().materials[1];
 							GameObject.Find ("Game").GetComponent<kmain> ().objectname = string.Empty;
 							GameObject.Find ("Game").GetComponent<kmain> ().selectedobj = false;
 						}
