@@ -9,8 +9,6 @@ using Xunit;
 /// </summary>
 public class AdsRuleTests : AppTest
 {
-    static int Count(string line) { return EngineHost.Output.Count(l => l.Contains(line)); }
-
     [Fact]
     public void AdFree_AfterReloadNoAdShowsAndSettingsShowPurchased()
     {

@@ -19,6 +19,7 @@ public abstract class AppTest
     protected static kmain Game { get { return Get<kmain>("Game"); } }
     protected static string MaterialOf(string name) { return Get<Renderer>(name).sharedMaterial.name; }
     protected static bool Printed(string line) { return EngineHost.Output.Any(l => l.Contains(line)); }
+    protected static int Count(string line) { return EngineHost.Output.Count(l => l.Contains(line)); }
     /// <summary>No script threw: Unity's console would show the exception.</summary>
     protected static bool Clean { get { return !EngineHost.Output.Any(l => l.Contains("Exception:")); } }
 }

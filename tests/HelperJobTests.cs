@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -9,8 +8,6 @@ using Xunit;
 /// </summary>
 public class HelperJobTests : AppTest
 {
-    static int Count(string line) { return EngineHost.Output.Count(l => l.Contains(line)); }
-
     [Fact]
     public void J32_AdsShowInterstitialsAndRewardedVideo()
     {

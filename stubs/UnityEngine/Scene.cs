@@ -10,14 +10,12 @@ namespace UnityEngine
         Transform up;
         public Vector3 localPosition;
         public Quaternion localRotation = Quaternion.identity;
-        public Vector3 localScale = Vector3.one;
 
         public Transform parent
         {
             get { return up; }
             set { if (up != null) up.children.Remove(this); up = value; if (value != null) value.children.Add(this); }
         }
-        public void SetParent(Transform p) { parent = p; }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
 
@@ -33,9 +31,7 @@ namespace UnityEngine
             set { localRotation = up == null ? value : Inverse(up.rotation) * value; }
         }
 
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
 
         static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
@@ -66,7 +62,6 @@ namespace UnityEngine
     {
         public Color color = Color.white;
         public Shader shader;
-        public int passSet = -1;
         public Material(Shader shader) { this.shader = shader; name = shader == null ? "" : shader.name; }
         public Material(Material source) { name = source.name; color = source.color; shader = source.shader; }
         public Material(string name, Color color) { this.name = name; this.color = color; }
@@ -75,7 +70,7 @@ namespace UnityEngine
             color = new Color(Mathf.Lerp(start.color.r, end.color.r, t), Mathf.Lerp(start.color.g, end.color.g, t),
                 Mathf.Lerp(start.color.b, end.color.b, t), Mathf.Lerp(start.color.a, end.color.a, t));
         }
-        public bool SetPass(int pass) { passSet = pass; return true; }
+        public bool SetPass(int pass) { return true; }
         public override string ToString() { return name; }
     }
 
@@ -169,7 +164,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float orthographicSize = 5;
-        public bool orthographic = true;
 
         /// <summary>The active camera on "Main Camera", else the first active camera.</summary>
         public static Camera main
@@ -202,13 +196,11 @@ namespace UnityEngine
         public static readonly List<DrawnLine> lines = new List<DrawnLine>();
         static readonly List<Vector3> vertices = new List<Vector3>();
         static UnityEngine.Color current = UnityEngine.Color.white;
-        public static int matrixDepth;
-        public static Rect viewport;
 
-        public static void PushMatrix() { matrixDepth++; }
-        public static void PopMatrix() { matrixDepth--; }
+        public static void PushMatrix() { }
+        public static void PopMatrix() { }
         public static void LoadPixelMatrix() { }
-        public static void Viewport(Rect r) { viewport = r; }
+        public static void Viewport(Rect r) { }
         public static void Begin(int mode) { vertices.Clear(); }
         public static void Color(UnityEngine.Color c) { current = c; }
         public static void Vertex3(float x, float y, float z) { Vertex(new Vector3(x, y, z)); }
