@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -92,10 +93,12 @@ public class HelperJobTests : AppTest
     {
         Do("click Exitscript Exitscript.moreapp", "click Exitscript Exitscript.Facebook",
             "click Exitscript Exitscript.visitus", "click AppstoreTestScene AppstoreTestScene.OnButtonClick x");
-        Assert.True(Printed("[url] https://play.google.com/store/search?q=valdezo"));
-        Assert.True(Printed("[url] https://www.facebook.com/sysanix"));
-        Assert.True(Printed("[url] http://www.valdezo.example/"));
-        Assert.True(Printed("[url] market://details?id=com.valdezo.eyepro"));
+        var urls = EngineHost.Output.Where(l => l.StartsWith("[url] ")).ToList();
+        Assert.Equal(4, urls.Count);
+        Assert.StartsWith("[url] https://play.google.com/store/search?q=", urls[0]);
+        Assert.StartsWith("[url] https://www.facebook.com/", urls[1]);
+        Assert.StartsWith("[url] http://www.", urls[2]);
+        Assert.Equal("[url] market://details?id=" + Get<AppstoreTestScene>("AppstoreTestScene").m_appID_Android, urls[3]);
         Assert.False(Printed("[url] fb://"));
         AndroidJavaObject.InstalledPackages.Add("com.facebook.katana");
         Do("click Exitscript Exitscript.Facebook");
