@@ -142,12 +142,19 @@ public class App
             }
             EngineHost.Log("  " + c.GetType().Name + ": " + string.Join(", ", values));
         }
+        if (go.GetComponent<Camera>() != null)
+        {
+            if (GL.lines.Count == 0) EngineHost.Log("  GL: no lines drawn");
+            foreach (var l in GL.lines) EngineHost.Log("  GL line: " + l.from + " -> " + l.to + ", color=" + l.color);
+        }
     }
 
     static string Format(object v)
     {
         if (v == null) return "null";
         if (v is string s) return "\"" + s + "\"";
+        if (v is Material m) return m.name + " " + m.color;
+        if (v is Mesh mesh) return mesh.name + " normals=" + Format(mesh.normals) + " triangles=" + Format(Enumerable.Range(0, mesh.subMeshCount).Select(mesh.GetTriangles));
         if (v is UnityEngine.Object o) return o.name;
         if (v is IDictionary d) return "{" + string.Join(" ", d.Keys.Cast<object>().Select(k => k + ":" + d[k])) + "}";
         if (v is IEnumerable e) return "[" + string.Join(", ", e.Cast<object>().Select(Format)) + "]";

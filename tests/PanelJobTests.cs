@@ -244,15 +244,11 @@ public class PanelJobTests : AppTest
         Assert.Equal(15, pen.lineSize);
         Assert.Equal(112 / 255f, pen.lineColor.g, 3);
         Do("key Space");
-        int drawn = GL.lines.Count;
-        Do("wait 0.1");
-        Assert.Equal(drawn, GL.lines.Count);   // nothing left to draw
+        Assert.Empty(GL.lines);
         Do("click \"Main Camera\" OnScreenDrawing.colororange");
         Assert.Equal(130 / 255f, pen.lineColor.g, 3);
         Do("draw 1,1 5,5", "click \"Main Camera\" OnScreenDrawing.clarescren");
-        drawn = GL.lines.Count;
-        Do("wait 0.1");
-        Assert.Equal(drawn, GL.lines.Count);
+        Assert.Empty(GL.lines);
         Do("click \"Main Camera\" OnScreenDrawing.ExitDroing");
         Assert.True(Active("Mainpanel") && Orbit.enabled);
         Assert.False(Active("drawingpanel") || Active("watermark") || Game.panel_on_screen);

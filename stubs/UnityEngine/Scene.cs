@@ -188,7 +188,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Nothing is drawn: GL keeps the lines it was given, for the host to read.</summary>
+    /// <summary>Nothing is drawn: GL keeps the lines of the frame just drawn, for the host to read.</summary>
     public static class GL
     {
         public const int LINES = 1;
