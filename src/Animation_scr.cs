@@ -33,7 +33,7 @@ public class Animation_scr : MonoBehaviour
         if (!slidemenu.GetBool("back"))
             slidemenuflip.SetBool("back", true);
 
-        if (!slidemenu.GetBool("back"))
+        if (!slidelevel.GetBool("back"))
             slidelevelflip.SetBool("back", true);
 
 

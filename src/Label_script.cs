@@ -14,7 +14,7 @@ public class Label_script : MonoBehaviour
     public void Start()
     {
         conviewd = false;
-        myColor = new Color(0f, 150f, 255f, 255f);
+        myColor = new Color32(0, 150, 255, 255);
     }
     public void hidek()
     {
@@ -29,7 +29,7 @@ public class Label_script : MonoBehaviour
             }
             else
             {
-                myColor = new Color(0f, 150f, 255f, 255f);
+                myColor = new Color32(0, 150, 255, 255);
                 iimg.GetComponent<Image>().color = myColor;
                 conviewd = true;
                 blackl.SetActive(true);

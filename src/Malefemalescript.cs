@@ -19,7 +19,7 @@ public class Malefemalescript : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        myColor = new Color(0f, 150f, 255f, 255f);
+        myColor = new Color32(0, 150, 255, 255);
         Male.SetActive(true);
         FeMale.SetActive(false);
         mi.color = myColor;

@@ -28,13 +28,11 @@ public class Naviveshare : MonoBehaviour
 
         Application.CaptureScreenshot(ScreenshotName);
         StartCoroutine(delayedShare(screenShotPath, text));
-        g1.SetActive(true);
-        g2.SetActive(true);
-        g3.SetActive(true);
     }
 
     /// <summary>
-    /// Polls every 0.05 s until the file exists and never times out.
+    /// Polls every 0.05 s until the file exists and never times out; the hidden objects come back
+    /// once the capture is written.
     /// </summary>
     IEnumerator delayedShare(string screenShotPath, string text)
     {
@@ -42,6 +40,9 @@ public class Naviveshare : MonoBehaviour
         {
             yield return new WaitForSeconds(.05f);
         }
-        NativeShare.Share(text, string.Empty, string.Empty, string.Empty, string.Empty);
+        g1.SetActive(true);
+        g2.SetActive(true);
+        g3.SetActive(true);
+        NativeShare.Share(text, screenShotPath, string.Empty, string.Empty, string.Empty);
     }
 }

@@ -30,8 +30,6 @@ public class TOUCHTIMING : MonoBehaviour
             return;
         }
         var touch = Input.touches[0];
-        // Any touch frame clears the flag set by getclick.
-        click = false;
         kstatus = false;
         if (touch.phase == TouchPhase.Began)
         {
@@ -47,7 +45,8 @@ public class TOUCHTIMING : MonoBehaviour
 
         if(touch.phase == TouchPhase.Ended)
         {
-
+            // The end of the touch clears the flag set by getclick.
+            click = false;
         } 
 
         if(touch.phase == TouchPhase.Stationary)
@@ -66,7 +65,8 @@ public class TOUCHTIMING : MonoBehaviour
                
         }
         
-        if (kstatus )
+        // Only a part named by getclick is clicked, once a touch.
+        if (kstatus && click)
         {
             click = false;
             kstatus = false;

@@ -92,7 +92,7 @@ public class TTSDemoSceneManager : MonoBehaviour
     private void Start()
     {
         // Colours are only set here, so c and colorsel must not be used before Start.
-        colorsel = new Color(0, 150, 255, 255);
+        colorsel = new Color32(0, 150, 255, 255);
         EasyTTSUtil.Initialize("en-US");
         Audio_speak = false;
         Audio_objectname = false;

@@ -47,10 +47,9 @@ public class Viewscene_Script : MonoBehaviour {
 		Brainmulty_color.SetActive (false);
 		GameBrainmulty_color.SetActive (false);
 		ii.GetComponent<Image> ().color = Color.white;
-		// GameObject.Find only returns active objects, so a second call after these parts are
-		// hidden finds nothing and throws on SetActive.
-		GameObject.Find ("Leftbrain").SetActive (false);
-		GameObject.Find ("Left cerebellum").SetActive (false);
+		// GameObject.Find only returns active objects, so a second call skips parts already hidden.
+		if (GameObject.Find ("Leftbrain")) GameObject.Find ("Leftbrain").SetActive (false);
+		if (GameObject.Find ("Left cerebellum")) GameObject.Find ("Left cerebellum").SetActive (false);
 		GameObject.Find ("MF").GetComponent<Malefemalescript> ().M ();
 		paneleview.SetActive(false);
 	}
@@ -61,8 +60,8 @@ public class Viewscene_Script : MonoBehaviour {
 		Brainmulty_color.SetActive (true);
 		GameBrainmulty_color.SetActive (true);
 		// Hides both hemispheres, so only the remaining parts of the multi-color set stay visible.
-		GameObject.Find ("Leftbrain").SetActive (false);
-		GameObject.Find ("Rightbrain").SetActive (false);
+		if (GameObject.Find ("Leftbrain")) GameObject.Find ("Leftbrain").SetActive (false);
+		if (GameObject.Find ("Rightbrain")) GameObject.Find ("Rightbrain").SetActive (false);
 		ii.GetComponent<Image> ().color = Color.white;
 		paneleview.SetActive(false);
 		GameObject.Find ("MF").GetComponent<Malefemalescript> ().M ();

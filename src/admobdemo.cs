@@ -170,7 +170,9 @@ public class admobdemo : MonoBehaviour {
 
 	public void REQvidioadd()
 	{
-		
+		if (PlayerPrefs.HasKey ("AdFree")) {
+			return;
+		}
 		ad.loadRewardedVideo("YOUR_ADMOB_REWARDED_VIDEO_ID"); 
 	}
 	public void vidioadd()

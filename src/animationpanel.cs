@@ -18,9 +18,7 @@ public class animationpanel : MonoBehaviour {
 		GameObject.Find ("CameraSystem").GetComponent<SmoothOrbitCam>().distance = 5;
 		outview = animationGameobject.GetComponent<Animator>();
 		clicked = true;
-		// Color takes 0-1 components, so 150 and 255 clamp when displayed and this shows as cyan
-		// rather than a blue shade.
-		c =new Color (0f, 150f, 255f, 255f);
+		c =new Color32 (0, 150, 255, 255);
 		t1.color = c;
 		t.color = Color.white;
 		outview = animationGameobject.GetComponent<Animator>();

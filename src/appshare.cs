@@ -12,8 +12,7 @@ public class appshare : MonoBehaviour
     {
     	// The text argument is always overwritten, so the caller's value is ignored.
     	text="https://play.google.com/store/apps/developer?id=Example+Developer";
-    	// The three objects are hidden then shown again in the same frame; the capture happens at
-    	// end of frame, by which time they are visible again.
+    	// The three objects stay hidden until the end-of-frame capture is written.
     	g1.SetActive (false);
 		g2.SetActive(false);
 		g3.SetActive(false);
@@ -29,9 +28,6 @@ public class appshare : MonoBehaviour
     	
     	
     	
-    	g1.SetActive (true);
-		g2.SetActive(true);
-		g3.SetActive(true);
     }
     
     // It may take it a while to generate the screenshot.
@@ -44,7 +40,10 @@ public class appshare : MonoBehaviour
     {
     	yield return new WaitForSeconds(.05f);
     }
+    g1.SetActive(true);
+    g2.SetActive(true);
+    g3.SetActive(true);
 
-    NativeShare.Share(text, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty);
+    NativeShare.Share(text, screenShotPath, string.Empty, string.Empty, string.Empty, true, string.Empty);
     }
 }

@@ -31,6 +31,6 @@ public class appshareonios : MonoBehaviour
     	yield return new WaitForSeconds(.05f);
     }
 
-    NativeShare.Share(text, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty);
+    NativeShare.Share(text, screenShotPath, string.Empty, string.Empty, string.Empty, true, string.Empty);
     }
 }

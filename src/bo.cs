@@ -54,8 +54,7 @@ public class bo : MonoBehaviour {
 	{
 		string st = FirstLetterToUpper (mainInputField.text);
 		int i = 0;
-		// Matches fill slots from index 0; slots past the match count keep their earlier text and
-		// active state.
+		// Matches fill slots from index 0; slots past the match count are hidden.
 		foreach (string t3 in GetPossibleMatches(st))
 		{
 			if (string.IsNullOrEmpty (t3)) {
@@ -68,6 +67,8 @@ public class bo : MonoBehaviour {
 			i++;
 			}
 		}
+		for (; i < items.Length; i++)
+			items[i].SetActive(false);
 		Debug.Log("Value Changed");
 	}
 	public string FirstLetterToUpper(string str)

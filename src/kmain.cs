@@ -98,10 +98,8 @@ public class kmain : MonoBehaviour
 		
 		objectname = string.Empty;
 		iso_click = false;
-		// Color takes channels from 0 to 1, so 150 and 255 clamp when shown and give cyan, the
-		// same as (0,1,1,1).
-		myColor = new Color(0, 150, 255, 255);
-		colorsele = new Color(0, 150, 255, 255);
+		myColor = new Color32(0, 150, 255, 255);
+		colorsele = new Color32(0, 150, 255, 255);
 		fadeotheroption = true;
 		hideotheroptionchk = true;
 		
@@ -423,6 +421,8 @@ public class kmain : MonoBehaviour
 		// the fade button below lights up for it.
 		if (Brain[Objid].GetComponent<knowobjects>().knmaterial == 3)
 		{
+			Brain[Objid].SetActive(true);
+			Brain[Objid].GetComponent<MeshCollider>().enabled = true;
 			rend = Brain[Objid].GetComponent<Renderer>();
 			rend.enabled = true;
 			rend.sharedMaterial = Brain[Objid].GetComponent<knowobjects>().materials[1];
@@ -765,12 +765,12 @@ public class kmain : MonoBehaviour
 		
 		for (int i = 0; i < Brain.Length; i++)
 		{
+			int t=0;
 			for (int j = 0; j < Brain.Length; j++)
 			{
-				int t=0;
 				if (Brain[i].name == Brain[j].name)
 				{
-					t=t++;
+					t++;
 				if(t==2)
 				{
 					print(" \n"+Brain[i].name);

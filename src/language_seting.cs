@@ -13,9 +13,7 @@ public class language_seting : MonoBehaviour {
     void Start()
     {
         clicked = true;
-        // Color components are 0..1 floats, so 150 and 255 are out of range. Before being
-        // displayed they clamp to full, which gives white.
-        colorsel = new Color(0f, 150f, 255f, 255f);
+        colorsel = new Color32(0, 150, 255, 255);
         m_animator = Language_g.GetComponent<Animator>();
     }
 

@@ -198,6 +198,7 @@ public class layer_show_hide : MonoBehaviour {
                     {
                         for (int i = 0; i < parentchild.Length; i++)
                         {
+                            parentchild[i].SetActive(true);
                             parentchild[i].GetComponent<knowobjects>().ACTIVE = true;
                             rend = parentchild[i].GetComponent<Renderer>();
                             rend.enabled = true;
@@ -787,7 +788,7 @@ public class layer_show_hide : MonoBehaviour {
 
         //2
 
-        if (onjname_2_)
+        if (onjname_2_ && (objname2 != "Female Muslce_Ok" || GameObject.Find(objname2)))
         {
             parentchild = GameObject.Find(objname2).GetComponent<childActive>().Childgameobject;
             for ( int i = 0; i < parentchild.Length; i++)

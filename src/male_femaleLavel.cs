@@ -21,7 +21,7 @@ public class male_femaleLavel : MonoBehaviour
         m_f.SetActive(true);
         click = 1;
         i = GetComponent<Image>();
-        myColor = new Color(0f, 150f, 255f, 255f);
+        myColor = new Color32(0, 150, 255, 255);
         i.color = myColor;
     }
 
@@ -33,7 +33,7 @@ public class male_femaleLavel : MonoBehaviour
         m_f.SetActive(true);
         click = 1;
         i = GetComponent<Image>();
-        myColor = new Color(0f, 150f, 255f, 255f);
+        myColor = new Color32(0, 150, 255, 255);
         i.color = myColor;
     }
     public void _click()

@@ -15,7 +15,7 @@ public class search_ : MonoBehaviour {
 	void Start() {
 		
 		clicked=false;
-		colordesel = new Color(0f, 150f, 255f, 255f);
+		colordesel = new Color32(0, 150, 255, 255);
 		m_animator = SearchG.GetComponent<Animator>();
 	}
 

@@ -11,7 +11,7 @@ public class viewscript : MonoBehaviour {
 
 		
 	    clicked=false;
-		colordesel = new Color(0f, 150f, 255f, 255f);
+		colordesel = new Color32(0, 150, 255, 255);
 		   // clicked starts false with the colordesel colour, the same pair click_ sets when it
 		   // closes.
 		   ii.GetComponent<Image>().color=colordesel;
@@ -70,7 +70,7 @@ public class viewscript : MonoBehaviour {
 
 
 		GameObject.Find("Views_select").GetComponent<View_select>().out_Anim();
-		ii.GetComponent<Image>().color=colordesel;
+		ii.GetComponent<Image>().color=c;
 
 
 		clicked=true;

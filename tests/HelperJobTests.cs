@@ -183,12 +183,16 @@ public class HelperJobTests : AppTest
     [Fact]
     public void J43_ShortHoldSelectsLongHoldWritesInfo()
     {
-        Do("click TOUCHTIMING TOUCHTIMING.getclick Iris", "hold Objectname 0.03");
+        // A still touch before getclick has named a part clicks nothing.
+        Do("hold Objectname 0.03", "click TOUCHTIMING TOUCHTIMING.getclick Iris", "hold Objectname 0.03");
         Assert.Equal("Iris", Game.objectname);
         Assert.Equal("Iris", TextOf("Objectname"));
         Assert.Equal("", TextOf("infotext"));
         Do("hold Objectname 1");
         Assert.StartsWith("long", TextOf("infotext"));
+        // A tap still for several frames clicks the part once.
+        Do("click TOUCHTIMING TOUCHTIMING.getclick Lens", "hold Objectname 0.2");
+        Assert.Equal("Lens", Game.objectname);
         Assert.True(Clean);
     }
 

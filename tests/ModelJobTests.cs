@@ -217,6 +217,14 @@ public class ModelJobTests : AppTest
         Assert.False(Active("Superior rectus"));
         Do("click \"Layer menu\" layer_manage.chek_status");
         Assert.Equal(new[] { true, false, true }, Get<layer_manage>("Layer menu").Gstatus_sta);
+        // Slot 2 shows its own group again; with the special name and no such object it is skipped.
+        var muscle = Get<layer_show_hide>("MuscleLayer");
+        muscle.objname2 = "Facial bones";
+        Do("click MF Malefemalescript.F", "wait 0.1");
+        for (int i = 0; i < 3; i++) Do("click MuscleLayer layer_show_hide.onclick");
+        Assert.True(Active("Mandible"));
+        muscle.objname2 = "Female Muslce_Ok";
+        Do("click \"Layer menu\" layer_manage.chek_status");
         Assert.True(Clean);
     }
 
@@ -263,6 +271,11 @@ public class ModelJobTests : AppTest
         Assert.False(multi.GetChild(0).gameObject.activeSelf);
         Assert.False(multi.GetChild(1).gameObject.activeSelf);
         Assert.True(multi.GetChild(2).gameObject.activeSelf);
+        // Called again with the hemispheres already hidden, each still closes the panel and picks male.
+        Do("click MF Malefemalescript.F", "click Viewscene_Script Viewscene_Script.lodescene3");
+        Assert.Equal(1, Get<Malefemalescript>("MF").mf);
+        Do("click MF Malefemalescript.F", "click Viewscene_Script Viewscene_Script.lodescene4");
+        Assert.Equal(1, Get<Malefemalescript>("MF").mf);
         Assert.True(Clean);
     }
 }

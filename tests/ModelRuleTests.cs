@@ -18,6 +18,7 @@ public class ModelRuleTests : AppTest
         Do("tap Cornea", "wait 1", "click Game kmain.hide", "click Game kmain.setobjdetails Cornea");
         Assert.Equal(1, Part("Cornea").knmaterial);
         Assert.True(Part("Cornea").ACTIVE);
+        Assert.True(Obj("Cornea").activeSelf && Get<MeshCollider>("Cornea").enabled);
         Assert.Equal("Selected", MaterialOf("Cornea"));
         Assert.Equal("Bold", Get<Text>("Fade").font.name);
         Assert.True(Clean);

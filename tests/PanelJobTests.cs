@@ -102,6 +102,10 @@ public class PanelJobTests : AppTest
         Assert.Equal("Lateral rectus", TextOf("Result1"));
         Do("type SearchField co");
         Assert.Equal("Cornea", TextOf("Result1"));
+        // A narrower query hides the slots it no longer fills.
+        Do("type SearchField l", "type SearchField le");
+        Assert.Equal("Lens", TextOf("Result1"));
+        Assert.False(Active("Result2"));
         Assert.True(Clean);
     }
 
@@ -262,9 +266,13 @@ public class PanelJobTests : AppTest
         Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "screenshot.png")));
         Assert.True(Printed("[share] https://play.google.com/store/apps/developer?id=Example+Developer"));
         Assert.True(Active("Logo") && Active("Sharebutton") && Active("Menubutton"));
-        Do("click Naviveshare Naviveshare.ShareScreenshotWithText hi", "wait 0.2");
+        // The buttons stay hidden until the capture is written, and the screenshot goes with the text.
+        Do("click Naviveshare Naviveshare.ShareScreenshotWithText hi");
+        Assert.False(Active("Logo"));
+        Do("wait 0.2");
         Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "creenshot.png")));
-        Assert.True(Printed("[share] https://play.google.com/store/apps/developer?id=Sample+Developer"));
+        Assert.True(Printed("[share] https://play.google.com/store/apps/developer?id=Sample+Developer file: " + Application.persistentDataPath + "/creenshot.png"));
+        Assert.True(Active("Logo"));
         Do("click appshareonios appshareonios.ShareScreenshotWithText hi", "wait 0.2");
         Assert.True(Printed("[share] www.example-developer.example"));
         Do("click shareiosclick shareiosclick.clickshare");
