@@ -4,13 +4,13 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job for J32–J44: ads, rewards, thank-you, ad-free panel, exit, links and the small
+/// One test a job: ads, rewards, thank-you, ad-free panel, exit, links and the small
 /// camera, material, text and touch helpers.
 /// </summary>
 public class HelperJobTests : AppTest
 {
     [Fact]
-    public void J32_AdsShowInterstitialsAndRewardedVideo()
+    public void AdsShowInterstitialsAndRewardedVideo()
     {
         Assert.True(Printed("[ad] banner"));
         Do("click Addvertise admobdemo.refresh", "click Addvertise admobdemo.onExitapp",
@@ -25,7 +25,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J33_RewardedVideoUnlocksThePickedLock()
+    public void RewardedVideoUnlocksThePickedLock()
     {
         var panel = Get<Animator>("Special Ads");
         Do("click \"Special Ads\" Rewaedpanalclick.start1");
@@ -45,7 +45,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J34_ThankYouMessageSlidesInAndOut()
+    public void ThankYouMessageSlidesInAndOut()
     {
         var msg = Get<Animator>("Thankus");
         Do("click Thankus Thankus.msgin");
@@ -58,7 +58,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J35_AdFreePanelShowsPurchased()
+    public void AdFreePanelShowsPurchased()
     {
         Assert.True(Obj("Purchasebutton").activeSelf);
         Assert.False(Obj("Purchased").activeSelf);
@@ -69,7 +69,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J36_ExitPanelBackKeyAndQuit()
+    public void ExitPanelBackKeyAndQuit()
     {
         Do("click Exitscript Exitscript.start_slidpan");
         Assert.True(Obj("Slidepanel").activeSelf);
@@ -89,7 +89,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J37_LinksOpenTheirPages()
+    public void LinksOpenTheirPages()
     {
         Do("click Exitscript Exitscript.moreapp", "click Exitscript Exitscript.Facebook",
             "click Exitscript Exitscript.visitus", "click AppstoreTestScene AppstoreTestScene.OnButtonClick x");
@@ -107,7 +107,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J38_CameraStepsTurnAboutTheTarget()
+    public void CameraStepsTurnAboutTheTarget()
     {
         var cam = Obj("CameraOrbit").transform;
         Do("click CameraOrbit CameraOrbit.MoveHorizental true");
@@ -119,7 +119,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J39_TurntableTurnsAndCameraTurnsToTheSelectedPart()
+    public void TurntableTurnsAndCameraTurnsToTheSelectedPart()
     {
         var table = Obj("rotate1").transform;
         var before = table.position;
@@ -137,7 +137,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J40_MaterialPulsesAndNormalsAreReversed()
+    public void MaterialPulsesAndNormalsAreReversed()
     {
         var rend = Get<Renderer>("smothmaterial");
         var start = rend.sharedMaterial.color;
@@ -152,7 +152,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J41_TextBoxGrowsToItsText()
+    public void TextBoxGrowsToItsText()
     {
         var box = Get<RectTransform>("textsisefixinfo");
         var text = Get<Text>("textsisefixinfo");
@@ -166,7 +166,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J42_ImageTogglesRecolour()
+    public void ImageTogglesRecolour()
     {
         Do("click audio audio.active");
         Assert.False(Get<audio>("audio").audi);
@@ -181,7 +181,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J43_ShortHoldSelectsLongHoldWritesInfo()
+    public void ShortHoldSelectsLongHoldWritesInfo()
     {
         // A still touch before getclick has named a part clicks nothing.
         Do("hold Objectname 0.03", "click TOUCHTIMING TOUCHTIMING.getclick Iris", "hold Objectname 0.03");
@@ -197,7 +197,7 @@ public class HelperJobTests : AppTest
     }
 
     [Fact]
-    public void J44_TwoFingerPanSpeedFollowsZoom()
+    public void TwoFingerPanSpeedFollowsZoom()
     {
         Assert.Equal(0.05f, Get<SmoothOrbitCam>("CameraSystem").panSpeed);
         Do("tap \"\" 2");

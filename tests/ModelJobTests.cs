@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The model's jobs J01–J16: views, selection, hide/fade/isolate, reset, reload, layers, male/female, brain.</summary>
+/// <summary>The model's jobs: views, selection, hide/fade/isolate, reset, reload, layers, male/female, brain.</summary>
 public class ModelJobTests : AppTest
 {
     static knowobjects Part(string name) { return Get<knowobjects>(name); }
@@ -11,7 +11,7 @@ public class ModelJobTests : AppTest
     static float Distance { get { return Get<SmoothOrbitCam>("CameraSystem").distance; } }
 
     [Fact]
-    public void J01_PickAView()
+    public void PickAView()
     {
         Do("click Views_select View_select.skull");
         Assert.True(Get<Animator>("Special Ads").GetBool("slidein"));
@@ -34,7 +34,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J02_TapSelectsAndSpeaksThePart()
+    public void TapSelectsAndSpeaksThePart()
     {
         Do("click \"Special Ads\" Rewaedpanalclick.remove 1", "click \"Special Ads\" Rewaedpanalclick.showad",
             "click Canvas TTSDemoSceneManager.play_objectname", "wait 1", "tap Cornea");
@@ -47,7 +47,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J03_TapAgainOrEmptySpaceDeselects()
+    public void TapAgainOrEmptySpaceDeselects()
     {
         Do("tap Cornea", "wait 1", "tap Cornea");
         Assert.Equal("Eye normal", MaterialOf("Cornea"));
@@ -60,7 +60,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J04_DoubleTapEasesTheCameraToThePart()
+    public void DoubleTapEasesTheCameraToThePart()
     {
         Do("tap Cornea", "tap Cornea");
         Assert.True(Get<SmoothOrbitViewchanger>("Cornea").moving);
@@ -70,7 +70,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J05_DoubleTapOnBackgroundDeselects()
+    public void DoubleTapOnBackgroundDeselects()
     {
         Do("tap Cornea", "tap Background", "wait 1");
         Assert.Equal("Select an object", TextOf("Objectname"));
@@ -81,7 +81,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J06_HideTogglesTheSelectedPart()
+    public void HideTogglesTheSelectedPart()
     {
         Do("tap Cornea", "wait 1", "click Game kmain.hide");
         Assert.False(Active("Cornea"));
@@ -97,7 +97,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J07_HideOtherTogglesTheOtherParts()
+    public void HideOtherTogglesTheOtherParts()
     {
         Do("tap Cornea", "wait 1", "click Game kmain.hideother");
         Assert.True(Active("Cornea"));
@@ -112,7 +112,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J08_FadeObjTogglesTheSelectedPart()
+    public void FadeObjTogglesTheSelectedPart()
     {
         Do("tap Cornea", "wait 1", "click Game kmain.fadeobj");
         Assert.Equal("Eye faded", MaterialOf("Cornea"));
@@ -124,7 +124,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J09_FadeOtherTogglesTheOtherParts()
+    public void FadeOtherTogglesTheOtherParts()
     {
         Do("tap Cornea", "wait 1", "click Game kmain.fadeeother");
         Assert.Equal("Eye normal", MaterialOf("Cornea"));
@@ -137,7 +137,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J10_IsolateAndBack()
+    public void IsolateAndBack()
     {
         Do("tap Cornea", "wait 1", "click Game kmain.kisole");
         Assert.True(Active("Cornea"));
@@ -155,7 +155,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J11_ShowOnlyTheSelectedPartsGroup()
+    public void ShowOnlyTheSelectedPartsGroup()
     {
         Do("tap Cornea", "wait 1", "click Game kmain.isparectselectfun");
         Assert.True(Active("Lens"));
@@ -171,7 +171,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J12_ResetMoveAndLog()
+    public void ResetMoveAndLog()
     {
         Do("tap Cornea", "wait 1", "click Game kmain.copycamvalue", "click Game kmain.kisoleback",
             "click Game kmain.hide", "click Game kmain.refresh_for_search");
@@ -192,7 +192,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J13_ReloadTheScene()
+    public void ReloadTheScene()
     {
         Do("tap Cornea", "wait 1", "click Game kmain.hide", "click Game kmain.home", "wait 0.1");
         Assert.True(Active("Cornea"));
@@ -204,7 +204,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J14_LayerButtonsHideAndShowTheirGroups()
+    public void LayerButtonsHideAndShowTheirGroups()
     {
         Do("click EyeLayer layer_show_hide.onclick");
         Assert.False(Active("Cornea"));
@@ -229,7 +229,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J15_MaleAndFemaleModel()
+    public void MaleAndFemaleModel()
     {
         Do("click MF Malefemalescript.F");
         Assert.True(Active("Female muscles"));
@@ -252,7 +252,7 @@ public class ModelJobTests : AppTest
     }
 
     [Fact]
-    public void J16_BrainViews()
+    public void BrainViews()
     {
         Do("click MF Malefemalescript.F", "click Viewscene_Script Viewscene_Script.lodescene2");
         Assert.True(Active("Brainmulty_color"));

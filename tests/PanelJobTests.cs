@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test per job of "Menus and panels" (J17–J31): menus, labels, search, views, vertebrae,
+/// One test per job of "Menus and panels": menus, labels, search, views, vertebrae,
 /// teeth, animation, auto orbit, speech, language, drawing and sharing, driven as a user does.
 /// </summary>
 public class PanelJobTests : AppTest
@@ -14,7 +14,7 @@ public class PanelJobTests : AppTest
     static SmoothOrbitCam Orbit { get { return Get<SmoothOrbitCam>("CameraSystem"); } }
 
     [Fact]
-    public void J17_SideViewMenuSlidesInAndOut()
+    public void SideViewMenuSlidesInAndOut()
     {
         Do("click SideMenuInOut viewpanhide.hidek");
         Assert.True(Back("SideMenuInOut") && Back("popup menu"));
@@ -39,7 +39,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J18_LayerSideMenuSlidesInAndOutAndClosesTheInfoPanel()
+    public void LayerSideMenuSlidesInAndOutAndClosesTheInfoPanel()
     {
         Do("click infopananimation conhide.hidek", "click layerSideMenuInOut layermenu_script.hidek");
         Assert.True(Back("layerSideMenuInOut") && Back("Layer menu"));
@@ -50,7 +50,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J19_InfoPanelOpensAndOnlyClosesForInfoClick()
+    public void InfoPanelOpensAndOnlyClosesForInfoClick()
     {
         Do("click infopananimation conhide.hidek");
         Assert.True(Back("infopananimation"));
@@ -64,7 +64,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J20_LabelsShowTheSetThatSuitsTheBackground()
+    public void LabelsShowTheSetThatSuitsTheBackground()
     {
         Do("click Label_script Label_script.hidek", "wait 0.1");
         Assert.False(Active("whiteLabel"));   // refused while Search is on screen
@@ -82,7 +82,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J21_SearchPanelOpensOnceAViewIsPickedAndCloses()
+    public void SearchPanelOpensOnceAViewIsPickedAndCloses()
     {
         Do("click search_ search_.click_");
         Assert.False(SlideOut("Search"));   // the view menu is still on screen
@@ -96,7 +96,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J22_SearchListsThePartNamesThatStartWithTheText()
+    public void SearchListsThePartNamesThatStartWithTheText()
     {
         Do("type SearchField la");
         Assert.Equal("Lateral rectus", TextOf("Result1"));
@@ -110,7 +110,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J23_ViewMenuSlidesInAndOut()
+    public void ViewMenuSlidesInAndOut()
     {
         Do("click Canvas viewscript.click_");
         Assert.False(SlideOut("Views_select") || Game.panel_on_screen);
@@ -134,7 +134,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J24_VertebraViewSelectsAndDeselectsItsParts()
+    public void VertebraViewSelectsAndDeselectsItsParts()
     {
         Do("tap", "tap SCRIPTQUID");
         Assert.True(Active("Vertibra"));
@@ -163,7 +163,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J25_TappingAToothSelectsItAndAgainDeselects()
+    public void TappingAToothSelectsItAndAgainDeselects()
     {
         Do("tap", "wait 1", "tap Incisor");
         Assert.Equal("Incisor", TextOf("Objectname"));
@@ -178,7 +178,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J26_AnimationPanelExpandsRestoresAndReturns()
+    public void AnimationPanelExpandsRestoresAndReturns()
     {
         Do("tap");
         Assert.False(Active("Intro") || Orbit.enableAutomaticOrbiting);
@@ -196,7 +196,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J27_AutoOrbitTurnsOnAndOff()
+    public void AutoOrbitTurnsOnAndOff()
     {
         Do("tap", "click animationsnd3dobj animationsnd3dobj.click_");
         Assert.True(Orbit.enableAutomaticOrbiting);
@@ -206,7 +206,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J28_SpeechReadsInfoAndNamesOnceUnlocked()
+    public void SpeechReadsInfoAndNamesOnceUnlocked()
     {
         var tts = Get<TTSDemoSceneManager>("Canvas");
         Do("click Canvas TTSDemoSceneManager.play");
@@ -224,7 +224,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J29_LanguageButtonSetsGermanAndClosesThePanel()
+    public void LanguageButtonSetsGermanAndClosesThePanel()
     {
         Do("click Views_select View_select.eye", "tap Cornea", "click language_BG language_seting.click_");
         Assert.True(SlideOut("Language_g"));
@@ -236,7 +236,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J30_DrawingOnTheScreen()
+    public void DrawingOnTheScreen()
     {
         var pen = Get<OnScreenDrawing>("Main Camera");
         Do("click Views_select View_select.eye", "click \"Main Camera\" OnScreenDrawing.hidek");
@@ -260,7 +260,7 @@ public class PanelJobTests : AppTest
     }
 
     [Fact]
-    public void J31_ShareWritesTheScreenshotThenOpensTheShareSheet()
+    public void ShareWritesTheScreenshotThenOpensTheShareSheet()
     {
         Do("click appshare appshare.ShareScreenshotWithText hi", "wait 0.2");
         Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "screenshot.png")));
