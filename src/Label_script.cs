@@ -24,13 +24,13 @@ public class Label_script : MonoBehaviour
             if (conviewd)
             {
 
-                iimg.GetComponent<Image>().color = Color.white;
+                iimg.color = Color.white;
                 conviewd = false;
             }
             else
             {
                 myColor = new Color32(0, 150, 255, 255);
-                iimg.GetComponent<Image>().color = myColor;
+                iimg.color = myColor;
                 conviewd = true;
                 blackl.SetActive(true);
             }

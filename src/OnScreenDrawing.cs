@@ -66,7 +66,7 @@ public class OnScreenDrawing : MonoBehaviour {
 				}
 				//on mouse hold, add Vector2 of mousePos to the current Line.
 				else if (Input.GetButton ("Fire1")) {
-					currPos = (Vector2)Input.mousePosition;
+					currPos = Input.mousePosition;
 			
 					// Skips duplicate points while the pointer holds still, so a held press adds
 					// nothing to the line.

@@ -51,12 +51,12 @@ public class Rewaedpanalclick : MonoBehaviour
         objname = objname1;
         if(objname == "0")
         {
-            imag.GetComponent<Image>().sprite = i[0];
+            imag.sprite = i[0];
         }
             
         if (objname == "1")
         {
-            imag.GetComponent<Image>().sprite = i[1];
+            imag.sprite = i[1];
 
         }
         

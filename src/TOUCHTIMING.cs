@@ -72,7 +72,7 @@ public class TOUCHTIMING : MonoBehaviour
             kstatus = false;
             // selectobjname must name an active object with a knowobjects component, or this
             // throws.
-            GameObject.Find(""+selectobjname).GetComponent<knowobjects>().onclick_touch();
+            GameObject.Find(selectobjname).GetComponent<knowobjects>().onclick_touch();
         }
     }
 

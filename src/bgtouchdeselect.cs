@@ -62,7 +62,6 @@ public class bgtouchdeselect : MonoBehaviour {
 						// knmaterial 1 puts the deselected part back on its faded materials[1].
 						if (GameObject.Find (name).GetComponent<knowobjects> ().knmaterial == 1) {
 							
-							Color o = GameObject.Find (name).GetComponent<Renderer> ().material.color;
 							Renderer r = GameObject.Find (name).GetComponent<Renderer> ();
 							r.enabled = true;
 							r.sharedMaterial = GameObject.Find (name).GetComponent<knowobjects> ().materials[1];

@@ -127,7 +127,6 @@ public class kmain : MonoBehaviour
 		   
       
 		parntnamestring = parntname.text;
-        parntnamestring = parntname.text;
 		// "Muscle System" always rebuilds the parent view, even when it is already shown. Other
 		// parents toggle on isparentselectfirst: the first press shows the group, the second press
 		// runs refresh().
@@ -154,8 +153,7 @@ public class kmain : MonoBehaviour
 			// childActive component. If it doesn't, Find returns null and this line throws.
 			parentchild = GameObject.Find(parntnamestring).GetComponent<childActive>().Childgameobject;
 			print(parntnamestring);
-			Text myText = parntname.GetComponent<Text>();
-			myText.color = colorsele;
+			parntname.color = colorsele;
 			for (int i = 0; i < Brain.Length; i++)
 			{
 				
@@ -201,8 +199,7 @@ public class kmain : MonoBehaviour
 			parntnamestring = parntname.text;
 			parentchild = GameObject.Find(parntnamestring).GetComponent<childActive>().Childgameobject;
 			print(parntnamestring);
-			Text myText = parntname.GetComponent<Text>();
-			myText.color = colorsele;
+			parntname.color = colorsele;
 			for (int i = 0; i < Brain.Length; i++)
 			{
 				
@@ -233,8 +230,7 @@ public class kmain : MonoBehaviour
 		else
 		{
 			isparentselectfirst=false;
-			Text myText = parntname.GetComponent<Text>();
-			myText.color = Color.white;
+			parntname.color = Color.white;
 			refresh();
 		}
 	}
@@ -296,7 +292,6 @@ public class kmain : MonoBehaviour
 					Brain[i].GetComponent<knowobjects>().knmaterial = 0;
 					Brain[Objid].GetComponent<MeshCollider>().enabled = true;
 					Brain[Objid].SetActive(true);
-					float tem = c.transform.GetChild(0).gameObject.GetComponent<Camera>().orthographicSize; 
 					Brain[Objid].GetComponent<knowobjects>().search_calltoSmoth();	
 				}
 				else
@@ -643,7 +638,6 @@ public class kmain : MonoBehaviour
 			if (Brain[Objid].GetComponent<knowobjects>().ACTIVE == true)
 			{
 				Brain[Objid].GetComponent<knowobjects>().ACTIVE = false;
-				Text myText = hideimg.GetComponent<Text>();
 				hideimg.GetComponent<Text>().color = colorsele;
 				hideimg.GetComponent<Text>().font = fontsele;
 				Brain[Objid].GetComponent<MeshCollider>().enabled = false;

@@ -159,7 +159,6 @@ public class knowobjects : MonoBehaviour
                 GameObject.Find("CameraSystem").GetComponent<SmoothOrbitCam>().fadeval(false, 1, 2);
 
 
-                Transform m = dr_Content.GetComponent<Transform>();
                 k.position = new Vector3(k.position.x, -0.1023223f, k.position.z);
 
             }
@@ -167,8 +166,7 @@ public class knowobjects : MonoBehaviour
             {
                 // Shows the parent object's name in white before kmain loads this part's details.
                 parntname.text = parentobject.name;
-                Text kkk = parntname.GetComponent<Text>();
-                kkk.color = Color.white;
+                parntname.color = Color.white;
 
                 dr_game.GetComponent<kmain>().setobjdetails(gameObject.name);
                 dr_game.GetComponent<kmain>().selectedobj = true;

@@ -38,9 +38,9 @@ public class touchman : MonoBehaviour {
 	}
 	public void refresh(){
 		// Runs only while the cut object is active, since Find skips inactive objects.
-		if ( (GameObject.Find("" + cut ) != null) )   {
+		if ( (GameObject.Find(cut) != null) )   {
 
-			GameObject.Find("" + cut ).GetComponent<cavitiman>().refesh ();
+			GameObject.Find(cut).GetComponent<cavitiman>().refesh ();
 		}
 	}
 
@@ -91,11 +91,10 @@ public class touchman : MonoBehaviour {
 			// active, otherwise to knowobjects.
 			if ((objectcanselect==true) && (objclickcalltoknow==true)) {
 
-				if ((GameObject.Find("" + cut) != null)) {
+				if ((GameObject.Find(cut) != null)) {
 				
-					if (GameObject.Find ("" + cut ).GetComponent<cavitiman> ().selectedobj == true) {
-						string t = objectname; 
-						GameObject.Find (t).GetComponent<cavityclick> ().backclick (); 
+					if (GameObject.Find (cut).GetComponent<cavitiman> ().selectedobj == true) {
+						GameObject.Find (objectname).GetComponent<cavityclick> ().backclick (); 
 						print (" seelect obj backclick");
 					}
 
@@ -113,16 +112,16 @@ public class touchman : MonoBehaviour {
 					slidemenu.GetComponent<viewpanhide> ().hidek ();
 				}
 
-				if ((GameObject.Find("" + layermenu.name) != null) && (layermenu.GetComponent<layermenu_script>().conviewd == true)) {
+				if ((GameObject.Find(layermenu.name) != null) && (layermenu.GetComponent<layermenu_script>().conviewd == true)) {
 					layermenu.GetComponent<layermenu_script>().hidek();
 				}
 
 
 				// With the cut object active its selection is cleared; otherwise the kmain
 				// selection is used.
-				if ((GameObject.Find("" + cut) != null) && (dobletapzom == false)) {
+				if ((GameObject.Find(cut) != null) && (dobletapzom == false)) {
  
-					if (GameObject.Find ("" + cut).GetComponent<cavitiman> ().selectedobj == true) {
+					if (GameObject.Find (cut).GetComponent<cavitiman> ().selectedobj == true) {
 
 
 						if (slidemenu.GetComponent<viewpanhide> ().conviewd == true) {
@@ -131,7 +130,7 @@ public class touchman : MonoBehaviour {
 	
 						// objeselected must name an active object with cavityclick, or Find
 						// returns null and this throws.
-						GameObject.Find (GameObject.Find ("" + cut).GetComponent<cavitiman> ().objeselected).GetComponent<cavityclick> ().backclick ();  
+						GameObject.Find (GameObject.Find (cut).GetComponent<cavitiman> ().objeselected).GetComponent<cavityclick> ().backclick ();  
 
 
 						GameObject.Find("CameraSystem").GetComponent<SmoothOrbitCam>().fadeval(false,1,1);
