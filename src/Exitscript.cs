@@ -91,17 +91,17 @@ public class Exitscript : MonoBehaviour
     /// </summary>
     bool checkPackageAppIsPresent(string package)
     {
-        AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
-        AndroidJavaObject packageManager = ca.Call<AndroidJavaObject>("getPackageManager");
-        AndroidJavaObject launchIntent = packageManager.Call<AndroidJavaObject>("getInstalledPackages", 0);
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+        AndroidJavaObject packageManager = activity.Call<AndroidJavaObject>("getPackageManager");
+        AndroidJavaObject installedPackages = packageManager.Call<AndroidJavaObject>("getInstalledPackages", 0);
 
-        int size = launchIntent.Call<int>("size");
+        int size = installedPackages.Call<int>("size");
         for (int i = 0; i < size; i++)
         {
-            AndroidJavaObject jo = launchIntent.Call<AndroidJavaObject>("get", i);
-            string items = jo.Get<string>("packageName");
-            if (items.CompareTo(package) == 0)
+            AndroidJavaObject packageInfo = installedPackages.Call<AndroidJavaObject>("get", i);
+            string packageName = packageInfo.Get<string>("packageName");
+            if (packageName.CompareTo(package) == 0)
             {
                 return true;
             }

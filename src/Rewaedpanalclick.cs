@@ -89,7 +89,7 @@ public class Rewaedpanalclick : MonoBehaviour
 
         sucessmessage.GetComponent<Animator>().SetBool("slidein", true);
 
-        StartCoroutine(Example());
+        StartCoroutine(HideSuccessAndRequestAd());
 
     }
     public void showad()
@@ -100,7 +100,7 @@ public class Rewaedpanalclick : MonoBehaviour
 
 
     // شغل الانيمش مع المررور ثلاثة ثواني بعدها يرجع الاعلان مره اخرى 
-    IEnumerator Example()
+    IEnumerator HideSuccessAndRequestAd()
     {
         print(Time.time);
         // Keeps the success animation on screen for three seconds before sliding it out.

@@ -15,12 +15,12 @@ public class Thankus : MonoBehaviour {
     /// </summary>
     public void msgin() {
         m_animator.SetBool("slidein", true);
-        StartCoroutine(Example());
+        StartCoroutine(SlideOutAndRequestAd());
     }
     public void msgout() {
         m_animator.SetBool("slidein", false);
     }
-    IEnumerator Example()
+    IEnumerator SlideOutAndRequestAd()
     {
         print(Time.time);
         // After 3 seconds the message slides out and a video ad is requested, even if msgout

@@ -12,10 +12,10 @@ public class admobdemo : MonoBehaviour {
 	float timeLeft;
 	float addver;  
 
-	private int i;
+	private int interstitialTurn;
 	private int ik;
 	private int so;
-	private int iii;
+	private int exitInterstitialTurn;
 	private int aderror;
 	private bool addallow = false;
 	private bool errortime = false;
@@ -23,10 +23,10 @@ public class admobdemo : MonoBehaviour {
 	public GameObject Specialads;
 	public GameObject erroe;
 	void Start () {
-		iii = 1;
+		exitInterstitialTurn = 1;
 		so = 0;
 		aderror = 0;
-		i = 1;
+		interstitialTurn = 1;
 	
 		UnityEngine.Debug.Log("start unity demo-------------");
 		// The "home" flag set before a scene reload triggers one exit interstitial on the next
@@ -35,7 +35,7 @@ public class admobdemo : MonoBehaviour {
 			onExitapp();
 			PlayerPrefs.SetInt("home",0);
 		}
-		StartCoroutine(Example());
+		StartCoroutine(ErrorWait());
 	}
 	Admob ad ;
 	public void Home()
@@ -102,13 +102,13 @@ public class admobdemo : MonoBehaviour {
 	public void refresh()
 	{
 		if (!PlayerPrefs.HasKey ("AdFree")) {
-			// i cycles 1 to 3 to 2 to 1, so after an interstitial shows, the next two calls are
-			// skipped; if none is ready it stays at 1 and loads one.
-			if (i == 1) {
+			// interstitialTurn cycles 1 to 3 to 2 to 1, so after an interstitial shows, the next two
+			// calls are skipped; if none is ready it stays at 1 and loads one.
+			if (interstitialTurn == 1) {
 			
 				if(ad.isInterstitialReady ())
 				{
-					i=3;
+					interstitialTurn=3;
 					ad.showInterstitial();
 				}
 				else
@@ -116,23 +116,23 @@ public class admobdemo : MonoBehaviour {
 					ad.loadInterstitial();
 				}
 				
-		} else if(i==3)
-		{	i=2;
+		} else if(interstitialTurn==3)
+		{	interstitialTurn=2;
 		}
 			else
 			{
-				i=1;
+				interstitialTurn=1;
 			}
 		}
 	}
 	public void onExitapp()
 	{
 		if (!PlayerPrefs.HasKey ("AdFree")) {
-			if (iii == 1) {
+			if (exitInterstitialTurn == 1) {
 				
 				if(ad.isInterstitialReady ())
 				{
-					iii=3;
+					exitInterstitialTurn=3;
 					ad.showInterstitial();
 				}
 				else
@@ -140,12 +140,12 @@ public class admobdemo : MonoBehaviour {
 					ad.loadInterstitial();
 				}
 				
-			} else if(iii==3)
-			{	iii=2;
+			} else if(exitInterstitialTurn==3)
+			{	exitInterstitialTurn=2;
 			}
 			else
 			{
-				iii=1;
+				exitInterstitialTurn=1;
 			}
 		}
 	}
@@ -191,12 +191,12 @@ public class admobdemo : MonoBehaviour {
 	}
 
 
-	void errorrrr()
+	void restartErrorWait()
 	{
-		StartCoroutine(Example());
+		StartCoroutine(ErrorWait());
 	}
 	
-	IEnumerator Example()
+	IEnumerator ErrorWait()
 	{
 		print (Time.time);
 		yield return new WaitForSeconds(10f);
@@ -231,7 +231,7 @@ public class admobdemo : MonoBehaviour {
 			REQvidioadd();
 		}
 
-		// Load failures count only after Example has waited 10 seconds; from the third counted
+		// Load failures count only after ErrorWait has waited 10 seconds; from the third counted
 		// failure the error panel slides in.
 		if (eventName == "onAdFailedToLoad"&& errortime) {
 			aderror++;

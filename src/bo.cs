@@ -9,7 +9,7 @@ public class bo : MonoBehaviour {
 	public GameObject[] brain;
 	public GameObject[] items ;
 	public InputField mainInputField;
-	List<string> planets;
+	List<string> partNames;
 	public Vector3 transformlist;
 	public void Start()
 	{
@@ -21,12 +21,12 @@ public class bo : MonoBehaviour {
 				ValueChangeCheck();
 			});
 			print(this.transform.childCount);
-		planets = new List<string>();
+		partNames = new List<string>();
 		for(int i=0; i<brain.Length; i++)
 		{
 			
 			string t1 = brain[i].name;
-			planets.Add(t1);
+			partNames.Add(t1);
 			
 			Text temp = items[i].GetComponentInChildren<Text>();
 			temp.text = t1;
@@ -39,12 +39,12 @@ public class bo : MonoBehaviour {
 				ValueChangeCheck();
 			});
 			print(this.transform.childCount);
-		planets = new List<string>();
+		partNames = new List<string>();
 		for(int i=0; i<brain.Length; i++)
 		{
 			
 			string t1 = brain[i].name;
-			planets.Add(t1);
+			partNames.Add(t1);
 			
 			Text temp = items[i].GetComponentInChildren<Text>();
 			temp.text = t1;
@@ -84,7 +84,7 @@ public class bo : MonoBehaviour {
 	{
 		var possibleMatches =		new List<string>(); 
 		int l = typedCharacters.Length;
-		foreach (var item in planets)
+		foreach (var item in partNames)
 		{
 			// The length check keeps Substring in range; an empty query matches every name.
 			if (item.Length >= l && item.Substring(0,l).Equals(typedCharacters))

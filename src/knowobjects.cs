@@ -138,9 +138,9 @@ public class knowobjects : MonoBehaviour
                 // renderer's own material instance.
                 if (knmaterial == 1)
                 {
-                    Renderer selfColor = gameObject.GetComponent<Renderer>();
-                    selfColor.enabled = true;
-                    selfColor.sharedMaterial = gameObject.GetComponent<knowobjects>().materials[1];
+                    Renderer selfRenderer = gameObject.GetComponent<Renderer>();
+                    selfRenderer.enabled = true;
+                    selfRenderer.sharedMaterial = gameObject.GetComponent<knowobjects>().materials[1];
                     dr_game.GetComponent<kmain>().objectname = string.Empty;
                     dr_game.GetComponent<kmain>().selectedobj = false;
                     knmaterial = 1;

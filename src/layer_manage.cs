@@ -38,10 +38,10 @@ public class layer_manage : MonoBehaviour {
             Gstatus_sta[i] = Gstatus[i].GetComponent<layer_show_hide>().fstatus_();
                 // Entry 6 is a Text label rather than an Image, so its Text color is set instead.
                 if (i == 6) {
-                    Text kimg = Gstatus[i].GetComponent<Text>();
+                    Text label = Gstatus[i].GetComponent<Text>();
                     if (Gstatus_sta[i])
                     {
-                        kimg.color = myColor;
+                        label.color = myColor;
                     }
                     else
                     {
@@ -50,7 +50,7 @@ public class layer_manage : MonoBehaviour {
                         {
                             iiii = 0;
                         }
-                        kimg.color = colorsele;
+                        label.color = colorsele;
                     }
 
                 }

@@ -34,7 +34,7 @@ public class touchman : MonoBehaviour {
 	/// </summary>
 	public void startdoublezoom() {
 		dobletapzom=true;
-		StartCoroutine(Example());
+		StartCoroutine(EndDoubleTapZoom());
 	}
 	public void refresh(){
 		// Runs only while the cut object is active, since Find skips inactive objects.
@@ -44,7 +44,7 @@ public class touchman : MonoBehaviour {
 		}
 	}
 
-	IEnumerator Example(){
+	IEnumerator EndDoubleTapZoom(){
 		yield return new WaitForSeconds(0.5f);
 		dobletapzom=false;
 		 
