@@ -69,13 +69,13 @@ public class App
         tapCount = lastWasTap ? tapCount + 1 : 1;
         EngineHost.PointerTarget = target;
         Input.SetMouse(Centre);
-        Frame1(TouchPhase.Began, fingers, true, false);
-        for (int i = 0; i < heldFrames; i++) Frame1(TouchPhase.Stationary, fingers, false, false);
-        Frame1(TouchPhase.Ended, fingers, false, true);
+        TouchFrame(TouchPhase.Began, fingers, true, false);
+        for (int i = 0; i < heldFrames; i++) TouchFrame(TouchPhase.Stationary, fingers, false, false);
+        TouchFrame(TouchPhase.Ended, fingers, false, true);
         Step();
     }
 
-    void Frame1(TouchPhase phase, int fingers, bool down, bool up)
+    void TouchFrame(TouchPhase phase, int fingers, bool down, bool up)
     {
         var touches = new UnityEngine.Touch[fingers];
         for (int i = 0; i < fingers; i++)

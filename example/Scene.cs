@@ -442,11 +442,11 @@ public static class AppScene
         var opener = animationButton.gameObject.AddComponent<Script_vertibra>();
         opener.vertibrag = animationPanel;
         opener.skeleton = sceletonMain;
-        var intro1 = Obj("LOAD2LEVEL").AddComponent<LOAD2LEVEL>();
-        intro1.ANIM = intro;
-        intro1.OBJ = sceletonMain;
-        intro1.objname = objectName.GetComponent<Text>();
-        intro1.Content = content.GetComponent<Text>();
+        var introEnd = Obj("LOAD2LEVEL").AddComponent<LOAD2LEVEL>();
+        introEnd.ANIM = intro;
+        introEnd.OBJ = sceletonMain;
+        introEnd.objname = objectName.GetComponent<Text>();
+        introEnd.Content = content.GetComponent<Text>();
 
         var play = playButton.gameObject.AddComponent<animationsnd3dobj>();
         play.playicon = playIcon;
